@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using UnityEngine;
+[Serializable]
+public class LevelUnlocker8 : MonoBehaviour
+{
+public virtual IEnumerator Start() {
+// The key is named after the level and holds its number, 8.
+PlayerPrefs.SetInt("SavedLevel8",(int)(8));
+// Nothing follows this wait.
+yield return new UnityEngine.WaitForSeconds((float)(2));
+}
+public virtual void Update() {
+}
+public virtual void Main() {
+}
+}
