@@ -114,10 +114,12 @@ public static class Program
 		PlayerController player = Find<PlayerController> ();
 		if (player) {
 			Vector3 angles = player.transform.eulerAngles;
-			line += ", SavedLevel" + level.Substring ("Classic".Length) + " " + PlayerPrefs.GetInt ("SavedLevel" + level.Substring ("Classic".Length))
+			string saved = "SavedLevel" + level.Substring ("Classic".Length);
+			GameManager manager = Find<GameManager> ();
+			line += ", " + saved + " " + PlayerPrefs.GetInt (saved)
 				+ ", plane pitch " + angles.x + " yaw " + angles.y + " roll " + angles.z
 				+ ", missiles " + Host.Objects.Count (o => o.name == "Missile(Clone)")
-				+ ", score " + Find<GameManager> ().Score + ", sik shown " + Find<GameManager> ().sik.activeSelf
+				+ ", score " + manager.Score + ", sik shown " + manager.sik.activeSelf
 				+ ", game-over text shown " + Find<GameUI> ().GameOverText.enabled;
 		}
 		Console.WriteLine (line);
