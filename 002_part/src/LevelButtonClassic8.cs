@@ -12,33 +12,32 @@ public static  bool ShowGUI;
 public AudioClip ClickSound;
 public GUIText StatusText;
 public virtual void Start() {
-((UnityEngine.Behaviour)StatusText).enabled = (bool)(false);
+StatusText.enabled = false;
 ShowGUI = true;
 }
 public virtual void Update() {
-var enabledGUI= (bool)(true);
-if(ShowGUI == enabledGUI)
+if(ShowGUI == true)
 {
-((UnityEngine.Behaviour)guiTexture).enabled = (bool)(true);
+guiTexture.enabled = true;
 }
 else
 {
-((UnityEngine.Behaviour)guiTexture).enabled = (bool)(false);
+guiTexture.enabled = false;
 }
-if(ShowGUI == enabledGUI && Input.touchCount > 0)
+if(ShowGUI == true && Input.touchCount > 0)
 {
-for(int i= (int)(0);(i) < Input.touchCount;i++)
+for(int i= 0;i < Input.touchCount;i++)
 
 {
-var hit= (Touch)(Input.GetTouch(i));
+var touch= Input.GetTouch(i);
 // Only a touch in its Began phase that lands on this texture counts, so a held or dragged finger
 // never loads the level again.
-if((hit.phase == TouchPhase.Began && guiTexture.HitTest(((Vector3)(hit.position)))))
+if(touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 {
-((UnityEngine.Behaviour)guiTexture).enabled = (bool)(true);
+guiTexture.enabled = true;
 // The status label stays hidden from Start until the button is pressed.
-StatusText.enabled= (bool)(true);
-AudioSource.PlayClipAtPoint(((AudioClip)(ClickSound)),((UnityEngine.Component)this).transform.position);
+StatusText.enabled= true;
+AudioSource.PlayClipAtPoint(ClickSound,transform.position);
 Application.LoadLevel("Classic8");
 }
 }
