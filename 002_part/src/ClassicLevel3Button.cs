@@ -27,10 +27,10 @@ public class ClassicLevel3Button : MonoBehaviour {
 		
 		if ((ShowGUI == true) && (Input.touchCount > 0)) {
 			for (int i = 0; i < Input.touchCount; i++) {
-				Touch touch11 = Input.GetTouch(i);
+				Touch touch = Input.GetTouch(i);
 				// Only a touch's first frame counts, so a held finger never retriggers the button.
-				if (touch11.phase == TouchPhase.Began) {
-					if (guiTexture.HitTest(touch11.position) == true) {
+				if (touch.phase == TouchPhase.Began) {
+					if (guiTexture.HitTest(touch.position) == true) {
 						guiTexture.enabled = true;
 						HintText.enabled = true;
 						AudioSource.PlayClipAtPoint(ClickSound, transform.position);

@@ -26,10 +26,10 @@ public class ClassicLevel5Button : MonoBehaviour {
 		
 		if ((ShowGUI == true) && (Input.touchCount > 0)) {
 			for (int i= 0; i < Input.touchCount; i++) {
-				Touch touch71 = Input.GetTouch(i);
+				Touch touch = Input.GetTouch(i);
 				// Only a touch's first frame counts, so a held finger never retriggers the button.
-				if (touch71.phase == TouchPhase.Began) {
-					if (guiTexture.HitTest(touch71.position) == true) {
+				if (touch.phase == TouchPhase.Began) {
+					if (guiTexture.HitTest(touch.position) == true) {
 						guiTexture.enabled = true;
 						HintText.enabled = true;
 						AudioSource.PlayClipAtPoint(ClickSound, transform.position);
