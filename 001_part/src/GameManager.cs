@@ -27,7 +27,7 @@ public class GameManager : MonoBehaviour
 		// kill; later kills just add score.
 		if (Killed == 4) {
 			sik.SetActive (true);
-			StartCoroutine (men ());
+			StartCoroutine (ReturnToMenu ());
 		}
 
 	}
@@ -44,7 +44,7 @@ public class GameManager : MonoBehaviour
 			gameUI.Mode = (int)GameUI.UIMode.GameOverDisplay;
 		}
 	}
-	private IEnumerator men(){
+	private IEnumerator ReturnToMenu(){
 		yield return new WaitForSeconds (4.0f);
 		Application.LoadLevel ("MainMenu");
 	}
